@@ -15,33 +15,33 @@ namespace ConsoleApplication1
         {
             
             // The video is expected to sit beside the executable.
-            string m_path = GetAppPath() + "\\bear.mp4";
+            string videoPath = GetAppPath() + "\\bear.mp4";
 
-            // m_path must be full path, use GetAppPath() to get your console app path
+            // videoPath must be full path, use GetAppPath() to get your console app path
             GRABIMAGELib.GrabImage IGrabImg = new GRABIMAGELib.GrabImage() ;
-            IGrabImg.LoadVideoFile(m_path);
-            System.Console.Write("\nload video = "+m_path);
+            IGrabImg.LoadVideoFile(videoPath);
+            System.Console.Write("\nload video = "+videoPath);
 
             // set GrabDelay here
             IGrabImg.GrabDelay = 1000;
 
             // duration in milliseconds
-            double m_dDuration = IGrabImg.Duration *1000;
+            double duration = IGrabImg.Duration *1000;
 
-            string m_path_folder = GetAppPath();
+            string appFolder = GetAppPath();
             bool IsSuccess = false;
 
             // Positions start at 50 ms and step by 100 ms up to the duration, so a 1-second video
             // gives grabs at 50, 150, ... 950 ms. A video shorter than 50 ms gives no frames.
-            for (double fGrabPosition = 50; fGrabPosition <= m_dDuration; fGrabPosition = fGrabPosition+100)
+            for (double fGrabPosition = 50; fGrabPosition <= duration; fGrabPosition = fGrabPosition+100)
             {
                 System.Console.Write("\nGrabbing frame at " + fGrabPosition.ToString() + "ms.");
 
                 // The position is part of the file name, so each grab writes a distinct file, for
                 // example frame150.jpg.
-                string szFile = m_path_folder + "\\frame" + fGrabPosition.ToString() + ".jpg";
+                string szFile = appFolder + "\\frame" + fGrabPosition.ToString() + ".jpg";
 
-                IsSuccess = IGrabImg.StartGrab(m_path, szFile, 2, fGrabPosition);
+                IsSuccess = IGrabImg.StartGrab(videoPath, szFile, 2, fGrabPosition);
                 System.Console.Write(szFile);
             }
         }
