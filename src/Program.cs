@@ -18,15 +18,15 @@ namespace ConsoleApplication1
             string videoPath = GetAppPath() + "\\bear.mp4";
 
             // videoPath must be full path, use GetAppPath() to get your console app path
-            GRABIMAGELib.GrabImage IGrabImg = new GRABIMAGELib.GrabImage() ;
-            IGrabImg.LoadVideoFile(videoPath);
+            GRABIMAGELib.GrabImage grabImage = new GRABIMAGELib.GrabImage() ;
+            grabImage.LoadVideoFile(videoPath);
             System.Console.Write("\nload video = "+videoPath);
 
             // set GrabDelay here
-            IGrabImg.GrabDelay = 1000;
+            grabImage.GrabDelay = 1000;
 
             // duration in milliseconds
-            double duration = IGrabImg.Duration *1000;
+            double duration = grabImage.Duration *1000;
 
             string appFolder = GetAppPath();
             bool IsSuccess = false;
@@ -41,7 +41,7 @@ namespace ConsoleApplication1
                 // example frame150.jpg.
                 string szFile = appFolder + "\\frame" + fGrabPosition.ToString() + ".jpg";
 
-                IsSuccess = IGrabImg.StartGrab(videoPath, szFile, 2, fGrabPosition);
+                IsSuccess = grabImage.StartGrab(videoPath, szFile, 2, fGrabPosition);
                 System.Console.Write(szFile);
             }
         }
