@@ -33,15 +33,15 @@ namespace ConsoleApplication1
 
             // Positions start at 50 ms and step by 100 ms up to the duration, so a 1-second video
             // gives grabs at 50, 150, ... 950 ms. A video shorter than 50 ms gives no frames.
-            for (double fGrabPosition = 50; fGrabPosition <= duration; fGrabPosition = fGrabPosition+100)
+            for (double grabPosition = 50; grabPosition <= duration; grabPosition = grabPosition+100)
             {
-                System.Console.Write("\nGrabbing frame at " + fGrabPosition.ToString() + "ms.");
+                System.Console.Write("\nGrabbing frame at " + grabPosition.ToString() + "ms.");
 
                 // The position is part of the file name, so each grab writes a distinct file, for
                 // example frame150.jpg.
-                string szFile = appFolder + "\\frame" + fGrabPosition.ToString() + ".jpg";
+                string szFile = appFolder + "\\frame" + grabPosition.ToString() + ".jpg";
 
-                IsSuccess = grabImage.StartGrab(videoPath, szFile, 2, fGrabPosition);
+                IsSuccess = grabImage.StartGrab(videoPath, szFile, 2, grabPosition);
                 System.Console.Write(szFile);
             }
         }
